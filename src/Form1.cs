@@ -91,6 +91,10 @@ namespace nspv_Option
 
 		void buttonSet_Click(object sender, System.EventArgs e)
 		{
+			if (waitLine >= 0)
+			{
+				listKeyConfig.Items[waitLine] = keyConfigText(waitLine);
+			}
 			waitLine = listKeyConfig.SelectedIndex;
 			listKeyConfig.Items[waitLine] = "Button " + (waitLine + 1) + ": ...";
 		}
