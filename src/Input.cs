@@ -448,12 +448,13 @@ namespace nspv_Option
 		public const byte BUTTON_6 = 9;
 		public const byte BUTTON_7 = 10;
 		public const byte BUTTON_8 = 11;
-		public const byte BUTTON_9 = 11;
-		public const byte BUTTON_10 = 12;
-		public const byte BUTTON_11 = 13;
-		public const byte BUTTON_12 = 14;
-		public const byte BUTTON_13 = 15;
-		public const byte BUTTON_14 = 16;
+		public const byte BUTTON_9 = 12;
+		public const byte BUTTON_10 = 13;
+		public const byte BUTTON_11 = 14;
+		public const byte BUTTON_12 = 15;
+		// BUTTON_13 and BUTTON_14 need an Input built with 18 buttons; the default 16 end at BUTTON_12.
+		public const byte BUTTON_13 = 16;
+		public const byte BUTTON_14 = 17;
 		byte BUTTONNUM;
 		byte PLAYERNUM;
 		bool[,] input;
@@ -709,15 +710,15 @@ namespace nspv_Option
 			// The directory must exist before initializeKeyConfig can create the file.
 			System.IO.Directory.CreateDirectory("dat");
 
+			System.IO.FileStream fs = null;
 			try
 			{
-				System.IO.FileStream fs;
 				System.IO.BinaryReader br;
 				fs = new System.IO.FileStream("dat/keyconfig.dat", System.IO.FileMode.Open, System.IO.FileAccess.Read);
 				br = new System.IO.BinaryReader(fs);
 				// The layout is PLAYERNUM × BUTTONNUM Int32 values, player-major; with the
 				// defaults 1 × 16 that is 64 bytes. The counts must match those used when the file
-				// was written.
+				// was written; a shorter file is closed and replaced by the defaults.
 				for (byte i = 0; i < PLAYERNUM; i++)
 				{
 					for (byte num = 0; num < BUTTONNUM; num++)
@@ -730,6 +731,11 @@ namespace nspv_Option
 			}
 			catch (System.IO.FileNotFoundException)
 			{
+				initializeKeyConfig();
+			}
+			catch (System.IO.EndOfStreamException)
+			{
+				fs.Close();
 				initializeKeyConfig();
 			}
 		}

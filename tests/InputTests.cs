@@ -7,7 +7,7 @@ namespace nspv_Option.Tests
 		public void inputTaskMergesPadHatAndKeysAndCountsHolds()
 		{
 			Input input = new Input();
-			System.Environment.SetEnvironmentVariable("DXLIB_PAD1", "32");
+			System.Environment.SetEnvironmentVariable("DXLIB_PAD1", "4128");
 			System.Environment.SetEnvironmentVariable("DXLIB_POV1", "4500");
 			System.Environment.SetEnvironmentVariable("DXLIB_KEYS", "44");
 			input.inputTask();
@@ -17,6 +17,8 @@ namespace nspv_Option.Tests
 			Xunit.Assert.True(input.getButtonOnOff(0, Input.BUTTON_1));
 			Xunit.Assert.False(input.getButtonOnOff(0, Input.BUTTON_LEFT));
 			Xunit.Assert.False(input.getButtonOnOff(0, Input.BUTTON_3));
+			Xunit.Assert.True(input.getButtonOnOff(0, Input.BUTTON_9));
+			Xunit.Assert.False(input.getButtonOnOff(0, Input.BUTTON_8));
 			Xunit.Assert.Equal(1u, input.getlongInput(0, Input.BUTTON_2));
 			input.inputTask();
 			Xunit.Assert.Equal(2u, input.getlongInput(0, Input.BUTTON_2));
