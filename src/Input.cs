@@ -517,16 +517,13 @@ namespace nspv_Option
 					// A mask of 0 never fires.
 					input[player, button] = ((temp & keyConfigue[player, button]) >= 1);
 				}
-				bool[] Sw;
-				int btn;
 				bool[] sw = new bool[4];
-				Sw = sw;
 				// The hat switch can only turn directions on, never clear them. Slots 0 to 3 match
 				// BUTTON_DOWN, LEFT, RIGHT and UP.
-				getPovSw(player + 1, Sw);
-				for (btn = 0; btn < 4; btn++)
+				getPovSw(player + 1, sw);
+				for (int btn = 0; btn < 4; btn++)
 				{
-					if (Sw[btn]) input[player, btn] = true;
+					if (sw[btn]) input[player, btn] = true;
 				}
 			}
 		}
