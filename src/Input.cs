@@ -509,13 +509,13 @@ namespace nspv_Option
 		{
 			for (int player = 0; player < PLAYERNUM; player++)
 			{
-				int temp;
-				temp = DxLibDLL.DX.GetJoypadInputState(player + 1);
+				int padState;
+				padState = DxLibDLL.DX.GetJoypadInputState(player + 1);
 				for (int button = 0; button < BUTTONNUM; button++)
 				{
 					// A button is on when any bit of its configured mask is set in the pad state.
 					// A mask of 0 never fires.
-					input[player, button] = ((temp & keyConfigue[player, button]) >= 1);
+					input[player, button] = ((padState & keyConfigue[player, button]) >= 1);
 				}
 				bool[] sw = new bool[4];
 				// The hat switch can only turn directions on, never clear them. Slots 0 to 3 match
@@ -683,13 +683,13 @@ namespace nspv_Option
 				keyConfigWait = 10;
 				for (byte player = 0; player < PLAYERNUM; player++)
 				{
-					int temp;
-					temp = DxLibDLL.DX.GetJoypadInputState(player + 1);
+					int padState;
+					padState = DxLibDLL.DX.GetJoypadInputState(player + 1);
 					for (byte num = 0; num < 16 /* Max Num */; num++)
 					{
 						// A match needs exactly one of the low 16 bits pressed, so chords are
 						// ignored.
-						if (temp == inputnum[num])
+						if (padState == inputnum[num])
 						{
 							// buttonNum counts from the first non-direction slot, so 0 maps to
 							// BUTTON_1. Every player pressing a single button gets it assigned.
