@@ -44,7 +44,7 @@ namespace nspv_Option
 			checkFrameInfo.Checked = screen.FrameInfo;
 			numWaitbase.Value = screen.Waitbase;
 			listKeyConfig.Items.Clear();
-			// Line i is keyConfigCtrl's buttonNum i, slot i + 4 of the 16.
+			// Line i is keyConfigCtrl's buttonNum i, slot i + BUTTON_1 of the 16.
 			for (int line = 0; line < 12; line++)
 			{
 				listKeyConfig.Items.Add(keyConfigText(line));
@@ -54,7 +54,7 @@ namespace nspv_Option
 
 		string keyConfigText(int line)
 		{
-			return "Button " + (line + 1) + ": " + input.getKeyConfigNum(0, (byte)(line + 4));
+			return "Button " + (line + 1) + ": " + input.getKeyConfigNum(0, (byte)(line + Input.BUTTON_1));
 		}
 
 		void Form1_Load(object sender, System.EventArgs e)

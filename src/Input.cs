@@ -644,8 +644,8 @@ namespace nspv_Option
 		public short getKeyConfigNum(byte player, byte buttonNum)
 		{
 			byte num = 0;
-			// Returns the bit index minus 4, the inverse of the +4 in keyConfigCtrl. Mask 0x0010
-			// gives 0 and 0x0020 gives 1.
+			// Returns the bit index minus 4, the inverse of the + BUTTON_1 in keyConfigCtrl. Mask
+			// 0x0010 gives 0 and 0x0020 gives 1.
 			for (; num < 16 /* Max Num */; num++)
 			{
 				if (inputnum[num] == keyConfigue[player, buttonNum])
@@ -693,7 +693,7 @@ namespace nspv_Option
 						{
 							// buttonNum counts from the first non-direction slot, so 0 maps to
 							// BUTTON_1. Every player pressing a single button gets it assigned.
-							setKeyConfigNum(player, (byte)(buttonNum + 4), inputnum[num]);
+							setKeyConfigNum(player, (byte)(buttonNum + BUTTON_1), inputnum[num]);
 							flag = true;
 						}
 					}
