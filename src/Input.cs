@@ -536,28 +536,28 @@ namespace nspv_Option
 			switch (deg)
 			{
 				case 31500:
-					sw[1] = true; sw[3] = true;
+					sw[BUTTON_LEFT] = true; sw[BUTTON_UP] = true;
 					break;
 				case 0:
-					sw[3] = true;
+					sw[BUTTON_UP] = true;
 					break;
 				case 4500:
-					sw[2] = true; sw[3] = true;
+					sw[BUTTON_RIGHT] = true; sw[BUTTON_UP] = true;
 					break;
 				case 9000:
-					sw[2] = true;
+					sw[BUTTON_RIGHT] = true;
 					break;
 				case 13500:
-					sw[0] = true; sw[2] = true;
+					sw[BUTTON_DOWN] = true; sw[BUTTON_RIGHT] = true;
 					break;
 				case 18000:
-					sw[0] = true;
+					sw[BUTTON_DOWN] = true;
 					break;
 				case 22500:
-					sw[0] = true; sw[1] = true;
+					sw[BUTTON_DOWN] = true; sw[BUTTON_LEFT] = true;
 					break;
 				case 27000:
-					sw[1] = true;
+					sw[BUTTON_LEFT] = true;
 					break;
 			}
 
